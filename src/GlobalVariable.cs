@@ -24,6 +24,16 @@ public class GlobalVariable
     public static int dietimeToShow = 10;
 }
 
+/// <summary>
+/// PlayerController's names for the GlobalVariable.GameState values.
+/// </summary>
+enum GameState
+{
+    mainInterface = 0,
+    gameStart = 1,
+    gameoverSettle = 2
+}
+
 class gamestate
 {
     public const int home = 0;

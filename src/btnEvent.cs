@@ -111,6 +111,21 @@ public class btnEvent : MonoBehaviour {
 
             AndroidCall._instance.showAchievement();
         }
+        else if (transform.name == "homeBtn")
+        {
+            // Parks the settle layer; the round loops of PlayerController and mainLayer wait for state 0.
+            transform.parent.position = new Vector3(-15f, -15f, 0f);
+            GlobalVariable.GameState = (int)GameState.mainInterface;
+        }
+        else if (transform.name == "settleShareBtn")
+        {
+            shareLayer.GetComponent<ShareCtrollter>().isMain = false;
+            shareLayer.GetComponent<ShareCtrollter>().move(0);
+        }
+        else if (transform.name == "settleRankBtn")
+        {
+            AndroidCall._instance.showRanking();
+        }
 
     }
 

@@ -215,12 +215,12 @@ public class changeLanguage : MonoBehaviour {
 			sensitivityText.GetComponent<SpriteRenderer>().sprite = sensitivityTextSprite[0];
 			audioText.transform.localPosition = new Vector3(0.0f,audioText.transform.localPosition.y,audioText.transform.localPosition.z);
 			audioText.GetComponent<SpriteRenderer>().sprite = audioTextSprite[0];
-			// "audio" 1 means on and 0 means off, with off as the default when nothing is saved.
+			// "audio" 0 means on and 1 means off, with on as the default when nothing is saved.
 			// Any other stored value leaves the switch image unchanged.
 			if (PlayerPrefs.GetInt("audio",0) == 1) {
-				audioSwitchRender.sprite = audioSwitchSprite[0];
-			}else if (PlayerPrefs.GetInt("audio",0) == 0) {
 				audioSwitchRender.sprite = audioSwitchSprite[1];
+			}else if (PlayerPrefs.GetInt("audio",0) == 0) {
+				audioSwitchRender.sprite = audioSwitchSprite[0];
 			}
 			languageText.transform.localPosition = new Vector3(0f,languageText.transform.localPosition.y,languageText.transform.localPosition.z);
 			languageText.GetComponent<SpriteRenderer>().sprite = languageTextSprite[0];
@@ -235,9 +235,9 @@ public class changeLanguage : MonoBehaviour {
 			audioText.transform.localPosition = new Vector3(-0.18f,audioText.transform.localPosition.y,audioText.transform.localPosition.z);
 			audioText.GetComponent<SpriteRenderer>().sprite = audioTextSprite[1];
 			if (PlayerPrefs.GetInt("audio",0) == 1) {
-				audioSwitchRender.sprite = audioSwitchSprite[2];
-			}else if (PlayerPrefs.GetInt("audio",0) == 0) {
 				audioSwitchRender.sprite = audioSwitchSprite[3];
+			}else if (PlayerPrefs.GetInt("audio",0) == 0) {
+				audioSwitchRender.sprite = audioSwitchSprite[2];
 			}
 			languageText.transform.localPosition = new Vector3(-0.51f,languageText.transform.localPosition.y,languageText.transform.localPosition.z);
 			languageText.GetComponent<SpriteRenderer>().sprite = languageTextSprite[1];

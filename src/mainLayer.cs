@@ -82,6 +82,7 @@ public class mainLayer : MonoBehaviour {
 		btn.GetComponent<objectMove>().moveInScene(1.5f);
 		title.GetComponent<objectMove>().moveInScene(1.5f);
 		startTitle.GetComponent<startTitleController>().resetPos();
+		audioOn.GetComponent<audioCtroller>().PlayStartMusic();
 		//开始玩
 		InvokeRepeating("moveToStart",2f,0.01f);
 	}

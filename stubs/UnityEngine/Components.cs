@@ -83,6 +83,7 @@ namespace UnityEngine
     public class AudioSource : Behaviour
     {
         public AudioClip clip;
+        public bool playOnAwake;
         public bool isPlaying { get; private set; }
 
         public void Play()

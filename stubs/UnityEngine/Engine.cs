@@ -57,6 +57,8 @@ namespace UnityEngine
             loaded = true;
             foreach (GameObject go in objects.ToList())
                 if (go.transform.parent == null && go.activeSelf) Wake(go);
+            foreach (GameObject go in objects.Where(o => o.activeInHierarchy))
+                foreach (AudioSource s in go.components.OfType<AudioSource>().Where(s => s.playOnAwake)) s.Play();
             StartPending();
         }
 

@@ -1,0 +1,8 @@
+//属性触发
+public class UniqueSkill : skillEffect {
+
+    public void startSkill()
+    {
+        showAt(playerPos());
+    }
+}

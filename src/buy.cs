@@ -1,0 +1,85 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+/// <summary>
+/// The shop's buy button, acting on the selected item. Skins ItemBG1-6 are bought with stars (ItemBG1 is
+/// owned from the start), ItemBG7-12 are the store's products 0-5; an owned skin is worn and its panel
+/// shown. Items ItemBG13-24 show their panel. A bought skin is marked in PlayerPrefs "Skin" + number.
+/// </summary>
+public class buy : MonoBehaviour {
+
+    public static buy _instance;
+    /// <summary>
+    /// What a payment is for: 1 a store skin, 3 no ads (NoAdEvent).
+    /// </summary>
+    public static int buyThings = 0;
+    public buySth buysth;
+    public Text starBallNumText;
+    public int[] price = { 0, 30, 60, 100, 150, 200 };
+    int payskin;
+    GameObject player;
+
+    void Awake () {
+        _instance = this;
+    }
+
+    void Start () {
+        player = GameObject.FindGameObjectWithTag("player");
+    }
+
+    void OnMouseDown()
+    {
+        string itemName = selectManager.selectNum.name;
+        int num = int.Parse(itemName.Substring(6)) - 1;
+        if (num >= 12)
+        {
+            buysth.show(12, itemName);
+        }
+        else if (num == 0 || PlayerPrefs.GetInt(strmsg.Skin + num, 0) == 1)
+        {
+            wear(num);
+        }
+        else if (num >= 6)
+        {
+            buyThings = 1;
+            payskin = num;
+            AndroidCall._instance.pay(1, num - 6, 0);
+        }
+        else if (PlayerPrefs.GetInt("StarBallNum", 0) >= price[num])
+        {
+            PlayerPrefs.SetInt("StarBallNum", PlayerPrefs.GetInt("StarBallNum", 0) - price[num]);
+            starBallNumText.text = PlayerPrefs.GetInt("StarBallNum", 0).ToString();
+            PlayerPrefs.SetInt(strmsg.Skin + num, 1);
+            wear(num);
+        }
+        else
+        {
+            buysth.ShowInsufficient();
+        }
+    }
+
+    void wear(int num)
+    {
+        PlayerPrefs.SetInt(strmsg.Skin, num);
+        player.GetComponent<SpriteRenderer>().sprite = player.GetComponent<PlayerController>().PiFu[num];
+        buysth.show(num);
+    }
+
+    //支付回调："1"为成功
+    public void OnPayCallBack(string resultCode)
+    {
+        if (resultCode == "1")
+        {
+            if (buyThings == 3)
+            {
+                NoAdEvent._instance.removeAd();
+            }
+            else if (buyThings == 1)
+            {
+                PlayerPrefs.SetInt(strmsg.Skin + payskin, 1);
+                wear(payskin);
+            }
+        }
+        buyThings = 0;
+    }
+}
