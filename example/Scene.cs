@@ -202,7 +202,8 @@ public static class Scene
         btnEvent[] settleBtns = { With<btnEvent>(Box("homeBtn", settle, 0, -2)), With<btnEvent>(Box("settleShareBtn", settle, -1.5f, -3.5f)),
             With<btnEvent>(Box("settleRankBtn", settle, 1.5f, -3.5f)) };
 
-        GameObject share = Obj("shareLayer", null, 0, -10);
+        // The share panel waits at y -8.2, where its slide out ends, so that in and out move the layers alike.
+        GameObject share = Obj("shareLayer", null, 0, -8.2f);
         ShareCtrollter shareCtrl = With<ShareCtrollter>(share);
         shareCtrl.mainLayer = main.transform;
         shareCtrl.player = player.transform;
@@ -249,6 +250,7 @@ public static class Scene
         With<Animator>(priceNum);
         GameObject starShop = Obj("starShop", shop, 2, 4.5f);
         With<Animator>(starShop);
+        With<StopShakeStar>(starShop);
         pageBtn[] pages = { With<pageBtn>(Box("pageBtn1", shop, -2.5f, 4)), With<pageBtn>(Box("pageBtn2", shop, -1.3f, 4)) };
         pages[0].page = pages[1].otherPage = skinPage;
         pages[1].page = pages[0].otherPage = propPage;

@@ -22,6 +22,7 @@ rbe = GameObject.FindGameObjectWithTag("MainCamera").GetComponent("RapidBlurEffe
 public void show(int tag)
 {
 _tag = tag;
+confirmBtn.SetActive(true);
 // Shifts the detail panel 100 units left into view; HideThings adds the same 100 back when the
 // panel is hidden.
 things[tag].transform.localPosition -= new Vector3(100, 0, 0);
@@ -41,6 +42,7 @@ pageBtn[1].GetComponent<pageBtn>().changePageEnable = false;
 }
 public void show(int tag, string itemName)
 {
+confirmBtn.SetActive(true);
 confirmBtn.GetComponent<HideThings>().things = things[tag].transform;
 _itemName = itemName;
 // Only these seven names change the picture. Any other name keeps whatever sprite was shown last,

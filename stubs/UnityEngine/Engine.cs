@@ -94,7 +94,8 @@ namespace UnityEngine
                 Triggers();
             }
             foreach (MonoBehaviour m in scripts) Call(m, "Update", null);
-            foreach (Invocation inv in invokes.Where(i => i.due <= time + 1e-4).OrderBy(i => i.due).ThenBy(i => i.order).ToList())
+            // Invokes run on scaled time: timeScale 0 freezes them.
+            if (Time.timeScale > 0) foreach (Invocation inv in invokes.Where(i => i.due <= time + 1e-4).OrderBy(i => i.due).ThenBy(i => i.order).ToList())
             {
                 if (inv.cancelled) continue;
                 if (inv.rate < 0) { inv.cancelled = true; invokes.Remove(inv); }
