@@ -27,17 +27,11 @@ namespace UnityEngine
         // Clones a GameObject with its children and components; the clone is named NAME(Clone).
         public static Object Instantiate(Object original, Vector3 position, Quaternion rotation)
         {
-            GameObject go = Instantiate((GameObject)original);
-            go.transform.position = position;
-            return go;
-        }
-
-        public static T Instantiate<T>(T original) where T : Object
-        {
-            GameObject go = Engine.Clone((GameObject)(Object)original, null);
+            GameObject go = Engine.Clone((GameObject)original, null);
             go.name = original.name + "(Clone)";
+            go.transform.position = position;
             if (Engine.loaded) Engine.Wake(go);
-            return (T)(Object)go;
+            return go;
         }
     }
 
@@ -107,7 +101,6 @@ namespace UnityEngine
         public Transform transform { get { return gameObject.transform; } }
         public override string name { get { return gameObject.name; } set { gameObject.name = value; } }
         public T GetComponent<T>() { return gameObject.GetComponent<T>(); }
-        public Component GetComponent(string type) { return gameObject.GetComponent(type); }
         internal virtual void Cloned() { }
     }
 
