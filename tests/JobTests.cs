@@ -317,17 +317,17 @@ public class JobTests : Play
     {
         LaunchReturning();
         Do("wait 3");
-        Assert.Single(Enumerable.Range(1, 6).Where(i => Obj("bg" + i).activeSelf));
+        Assert.Single(Enumerable.Range(1, 6), i => Obj("bg" + i).activeSelf);
         Do("click settingBtn", "click SettingBackBtn", "click shopBtn", "click ShopBackBtn");
-        Assert.Single(Enumerable.Range(1, 6).Where(i => Obj("bg" + i).activeSelf));
+        Assert.Single(Enumerable.Range(1, 6), i => Obj("bg" + i).activeSelf);
         StartRound();
         Obj("SS").transform.position = Pos("player");
         Do("wait 0.02");
         Assert.True(Obj("skybg").activeSelf);
-        Assert.Empty(Enumerable.Range(1, 6).Where(i => Obj("bg" + i).activeSelf));
+        Assert.DoesNotContain(Enumerable.Range(1, 6), i => Obj("bg" + i).activeSelf);
         Do("wait 10");
         Assert.False(Obj("skybg").activeSelf);
-        Assert.Single(Enumerable.Range(1, 6).Where(i => Obj("bg" + i).activeSelf));
+        Assert.Single(Enumerable.Range(1, 6), i => Obj("bg" + i).activeSelf);
     }
 
     [Fact]

@@ -80,7 +80,7 @@ public class RuleTests : Play
         GameObject line = GameObject.FindGameObjectsWithTag("barrier").First(b => b.name == "flashLine(Clone)" && b.GetComponent<Animator>().lastTrigger == "isShow");
         line.SendMessage("StartCollider");
         Assert.True(line.GetComponent<BoxCollider2D>().enabled);
-        Assert.True(new[] { "dottedLine1", "dottedLine2" }.Any(d => Pos(d).y != 30));
+        Assert.Contains(new[] { "dottedLine1", "dottedLine2" }, d => Pos(d).y != 30);
         Do("wait 6");
         GameObject attack = new[] { "magicGun", "spark", "truePalm", "mora" }.Select(Obj).Single(a => a.transform.parent.position.y == 0);
         Assert.Contains("trigger=isShow", Show(attack.name));
