@@ -279,6 +279,8 @@ public static class Scene
         language.audioSwitchSprite = audioSprites;
         language.privacyTextObj = privacy;
         language.serviveTextObj = servive;
+        language.goodsNameText = With<Text>(Obj("goodsNameText", shop, 0, -2));
+        language.IntroductionText = With<Text>(Obj("IntroductionText", shop, 0, -2.5f));
         language.nameText = confirm.nameText = With<Text>(Obj("nameText", sth.things[12], 0, -1));
         language.thingsText = confirm.thingsText = With<Text>(Obj("thingsText", sth.things[12], 0, -2));
         Fill(language);
