@@ -278,7 +278,7 @@ public class JobTests : Play
         LaunchReturning();
         Do("wait 3");
         Assert.Contains("android: pay(1, 7, 0, 2) -> unpaid", Do("click NoAd"));
-        Assert.Contains("NoAd", Saved().Replace("NoAd = 1", "?") + "NoAd");
+        Assert.DoesNotContain("NoAd = 1", Saved());
         buy._instance.OnPayCallBack("1");
         Assert.Contains("NoAd = 1", Saved());
         Assert.Equal(1000 - 2.62f, Pos("NoAd").x, 2);

@@ -92,8 +92,8 @@ public abstract class Play : IDisposable
     // What the round's timer shows, in seconds.
     protected float Timer()
     {
-        return Obj("countTime").GetComponent<UnityEngine.UI.Text>().text.TrimEnd('s').Length == 0 ? 0
-            : float.Parse(Obj("countTime").GetComponent<UnityEngine.UI.Text>().text.TrimEnd('s'));
+        string shown = Obj("countTime").GetComponent<UnityEngine.UI.Text>().text.TrimEnd('s');
+        return shown == "" ? 0 : float.Parse(shown);
     }
 
     protected string Saved()

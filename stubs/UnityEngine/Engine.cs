@@ -249,15 +249,13 @@ namespace UnityEngine
         {
             List<BoxCollider2D> boxes = objects.Where(o => o.activeInHierarchy)
                 .SelectMany(o => o.components.OfType<BoxCollider2D>()).Where(b => b.enabled).ToList();
-            List<BoxCollider2D> receivers = boxes.Where(b => b.gameObject.components.OfType<MonoBehaviour>()
-                .Any(m => Method(m.GetType(), "OnTriggerEnter2D") != null || Method(m.GetType(), "OnTriggerExit2D") != null)).ToList();
+            // Only pairs where a script listens are worth checking.
+            HashSet<BoxCollider2D> receivers = new HashSet<BoxCollider2D>(boxes.Where(b => b.gameObject.components.OfType<MonoBehaviour>()
+                .Any(m => Method(m.GetType(), "OnTriggerEnter2D") != null || Method(m.GetType(), "OnTriggerExit2D") != null)));
             var now = new HashSet<(BoxCollider2D, BoxCollider2D)>();
-            foreach (BoxCollider2D a in receivers)
-                foreach (BoxCollider2D b in boxes)
-                {
-                    if (a == b || (receivers.Contains(b) && boxes.IndexOf(b) < boxes.IndexOf(a))) continue;
-                    if (a.Overlaps(b)) now.Add((a, b));
-                }
+            for (int i = 0; i < boxes.Count; i++)
+                for (int j = i + 1; j < boxes.Count; j++)
+                    if ((receivers.Contains(boxes[i]) || receivers.Contains(boxes[j])) && boxes[i].Overlaps(boxes[j])) now.Add((boxes[i], boxes[j]));
             var before = touching;
             touching = now;
             foreach (var pair in before.Where(p => !now.Contains(p))) Tell(pair, "OnTriggerExit2D");
