@@ -48,7 +48,7 @@ namespace UnityEngine
         // Takes a built object out of the scene, to be cloned with Instantiate.
         public static void Prefab(GameObject go)
         {
-            foreach (GameObject o in Subtree(go)) objects.Remove(o);
+            Remove(go);
         }
 
         // Awake for the whole scene, then Start.
@@ -133,10 +133,8 @@ namespace UnityEngine
         {
             if (go == null || !go.activeInHierarchy) return false;
             bool collider = go.components.Any(c => (c is Collider c3 && c3.enabled) || (c is Collider2D c2 && c2.enabled));
-            Camera cam = Camera.main;
-            Vector3 p = go.transform.position, c0 = cam.transform.position;
-            float h = cam.orthographicSize, w = h * Screen.width / Screen.height;
-            if (!collider || Math.Abs(p.x - c0.x) > w || Math.Abs(p.y - c0.y) > h) return false;
+            Vector3 s = Camera.main.WorldToScreenPoint(go.transform.position);
+            if (!collider || s.x < 0 || s.x > Screen.width || s.y < 0 || s.y > Screen.height) return false;
             foreach (MonoBehaviour m in go.components.OfType<MonoBehaviour>().ToList()) Call(m, "OnMouseDown", null);
             foreach (MonoBehaviour m in go.components.OfType<MonoBehaviour>().ToList()) Call(m, "OnMouseUp", null);
             return true;
@@ -159,10 +157,10 @@ namespace UnityEngine
         {
             GameObject go = new GameObject(src.name);
             go.tag = src.tag;
+            go.transform.parent = parent;
             go.transform.localPosition = src.transform.localPosition;
             go.transform.localScale = src.transform.localScale;
             go.transform.localEulerAngles = src.transform.localEulerAngles;
-            if (parent != null) { go.transform.parent = parent; go.transform.localPosition = src.transform.localPosition; }
             foreach (Component c in src.components.Where(c => !(c is Transform)))
             {
                 Component copy = (Component)c.Copy();
