@@ -47,7 +47,7 @@ public static class Host
         else if (go == null) Console.WriteLine(w.Count > 1 ? "no object named " + w[1] : "unknown command: " + line);
         else if (w[0] == "click") { if (!Engine.Click(go)) Console.WriteLine("nothing was hit at " + w[1]); }
         else if (w[0] == "slide") go.GetComponent<Slider>().value = F(w[2]);
-        else if (w[0] == "send" && w[2] == "OnPayCallBack") Console.WriteLine("refused: only the store confirms a payment");
+        else if (w[0] == "send" && (w[2] == "OnPayCallBack" || w[2] == "removeAd")) Console.WriteLine("refused: only the store confirms a payment");
         else if (w[0] == "send")
         {
             // The argument is the rest of the line as it stands, so it may hold quotes (JSON).

@@ -262,6 +262,7 @@ public static class Scene
         sth.props = Sprites("propPicture", 7);
         HideThings confirm = With<HideThings>(Box("confirmBtn", shop, 0, -1.5f));
         sth.confirmBtn = confirm.gameObject;
+        confirm.gameObject.SetActive(false);
         sth.buyBtn = confirm.buyBtn = buyBtn.transform;
         sth.priceNum = priceNum.transform;
         sth.backBtn = confirm.backBtn = shopBack.transform;

@@ -37,6 +37,6 @@ public class NoAdEvent : MonoBehaviour
     public void resetbuy()
     {
         PlayerPrefs.SetInt("NoAd", 0);
-        transform.position = new Vector3(-2.62f, win_y - 0.5f, -1);
+        transform.localPosition = new Vector3(-2.62f, win_y - 0.5f, -1);
     }
 }

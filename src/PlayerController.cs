@@ -418,6 +418,15 @@ public class PlayerController : MonoBehaviour {
 
         // Same 1.2 s delay as the normal game-over path.
         Invoke("resetPos", 1.2f);
+
+        // The quit ends a revive still pending: no life carried over, no blinking, the player shown.
+        CancelInvoke("resetRebirth");
+        CancelInvoke("sparkPlayer");
+        rebirth = true;
+        Color pSRenderColor = pSRender.color;
+        pSRenderColor.a = 1;
+        pSRender.color = pSRenderColor;
+        isshowplayer = true;
     }
 
     void FixedUpdate()
@@ -703,7 +712,8 @@ public class PlayerController : MonoBehaviour {
 
     void resurgenceEvent(string type, EventObject eo)
     {
-        if (type == "complete" && rebirthNum > 0)
+        // rebirth is true again if the round was quit during the animation.
+        if (type == "complete" && rebirthNum > 0 && !rebirth)
         {
 
             // Plays the revive animation once.

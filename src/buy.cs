@@ -47,8 +47,7 @@ public class buy : MonoBehaviour {
         }
         else if (PlayerPrefs.GetInt("StarBallNum", 0) >= price[num])
         {
-            PlayerPrefs.SetInt("StarBallNum", PlayerPrefs.GetInt("StarBallNum", 0) - price[num]);
-            starBallNumText.text = PlayerPrefs.GetInt("StarBallNum", 0).ToString();
+            addStars(-price[num]);
             PlayerPrefs.SetInt(strmsg.Skin + num, 1);
             wear(num);
         }
@@ -56,6 +55,12 @@ public class buy : MonoBehaviour {
         {
             buysth.ShowInsufficient();
         }
+    }
+
+    void addStars(int count)
+    {
+        PlayerPrefs.SetInt("StarBallNum", PlayerPrefs.GetInt("StarBallNum", 0) + count);
+        starBallNumText.text = PlayerPrefs.GetInt("StarBallNum", 0).ToString();
     }
 
     void wear(int num)
@@ -77,6 +82,8 @@ public class buy : MonoBehaviour {
             else if (buyThings == 1)
             {
                 PlayerPrefs.SetInt(strmsg.Skin + payskin, 1);
+                // ItemBG7-10 come with 200 stars, ItemBG11-12 with 400.
+                addStars(payskin < 10 ? 200 : 400);
                 wear(payskin);
             }
         }

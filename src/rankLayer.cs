@@ -1,6 +1,7 @@
 using UnityEngine;
 using UnityEngine.UI;
 using System.Collections.Generic;
+using System.Globalization;
 
 /// <summary>
 /// The ranking list: the best times, kept in PlayerPrefs "rank" as one comma string, best first.
@@ -25,7 +26,7 @@ public class rankLayer : MonoBehaviour {
         foreach (string t in PlayerPrefs.GetString("rank", "").Split(','))
         {
             if (t != "")
-                times.Add(float.Parse(t));
+                times.Add(float.Parse(t, CultureInfo.InvariantCulture));
         }
         times.Add(time);
         times.Sort();
@@ -33,7 +34,7 @@ public class rankLayer : MonoBehaviour {
         string rank = "";
         for (int i = 0; i < times.Count && i < rankTexts.Length; i++)
         {
-            rank += (i == 0 ? "" : ",") + times[i].ToString("F");
+            rank += (i == 0 ? "" : ",") + times[i].ToString("F", CultureInfo.InvariantCulture);
         }
         PlayerPrefs.SetString("rank", rank);
     }

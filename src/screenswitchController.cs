@@ -26,7 +26,14 @@ public class screenswitchController : MonoBehaviour {
         }
     }
 
+    // PlayerController reads the pickup's place after it sends this, and sceneswitchin parks the pickup,
+    // so the stage starts a frame later.
     void startswitch()
+    {
+        Invoke("switchin", 0.01f);
+    }
+
+    void switchin()
     {
         player.SendMessage("sceneswitchin");
         bg.GetComponent<BackgroundController>().changebg();

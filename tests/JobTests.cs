@@ -213,6 +213,7 @@ public class JobTests : Play
         LaunchReturning("int StarBallNum 70");
         Do("wait 3", "click shopBtn");
         Assert.Contains("text=\"70\"", Show("starCount"));
+        Assert.Contains("nothing was hit", Do("click confirmBtn"));
         Do("click ItemBG3");
         Assert.Contains("text=\"Bow\"", Show("goodsNameText"));
         Do("click buyBtn");
@@ -226,7 +227,9 @@ public class JobTests : Play
         Assert.Contains("android: pay(1, 0, 0, 2) -> unpaid", Do("click buyBtn"));
         buy._instance.OnPayCallBack("1");
         Assert.Contains("sprite=skin6", Show("player"));
+        Assert.Contains("text=\"210\"", Show("starCount"));
         string saved = Saved();
+        Assert.Contains("StarBallNum = 210", saved);
         Assert.Contains("Skin = 6", saved);
         Assert.Contains("Skin2 = 1", saved);
         Assert.Contains("Skin6 = 1", saved);
@@ -283,7 +286,8 @@ public class JobTests : Play
         Assert.Contains("NoAd = 1", Saved());
         Assert.Equal(1000 - 2.62f, Pos("NoAd").x, 2);
         Assert.False(GlobalVariable.canShowAd);
-        Do("send IOSCall OnResumePurchaseCallBack 7");
+        // The restore comes while the settings are open; the button comes back to its place on the menu.
+        Do("click settingBtn", "send IOSCall OnResumePurchaseCallBack 7", "click SettingBackBtn");
         Assert.Contains("NoAd = 0", Saved());
         Assert.Equal(new Vector3(-2.62f, GlobalVariable.win_y - 0.5f, -1), Pos("NoAd"));
     }
@@ -301,14 +305,15 @@ public class JobTests : Play
     public void iOS_store_pays_through_buy_and_the_restore_list_stops_at_a_bad_code()
     {
         LaunchReturning("int Skin7 1");
-        Do("wait 3", "click shopBtn", "click ItemBG9", "click buyBtn");
-        IOSCall._instance.Pay(2);
-        Assert.DoesNotContain("Skin8 = 1", Saved());
+        Do("wait 3", "click shopBtn", "click ItemBG11", "click buyBtn");
+        IOSCall._instance.Pay(4);
+        Assert.DoesNotContain("Skin10 = 1", Saved());
         IOSCall._instance.OnPayCallBack("1");
-        Assert.Contains("Skin8 = 1", Saved());
-        string restore = Do("send IOSCall OnResumePurchaseCallBack 2_x_1");
+        Assert.Contains("Skin10 = 1", Saved());
+        Assert.Contains("StarBallNum = 400", Saved());
+        string restore = Do("send IOSCall OnResumePurchaseCallBack 4_x_1");
         Assert.Contains("error", restore);
-        Assert.Contains("Skin8 = 0", Saved());
+        Assert.Contains("Skin10 = 0", Saved());
         Assert.Contains("Skin7 = 1", Saved());
     }
 

@@ -1,3 +1,4 @@
+using System.Globalization;
 using System.Linq;
 using UnityEngine;
 using Xunit;
@@ -34,6 +35,27 @@ public class RuleTests : Play
     }
 
     [Fact]
+    public void A_quit_during_a_revive_ends_it()
+    {
+        LaunchReturning();
+        StartRound();
+        // Quit while the death animation plays, then while she blinks; a round started within 5 s begins clean.
+        foreach (string wait in new[] { "wait 0", "wait 1.05" })
+        {
+            HitBy("immortals");
+            HitBy("spider1");
+            Do(wait, "click pause", "click pause", "wait 2.05", "press 0 -1", "drag 0 1 0.3", "release", "wait 2.1");
+            Assert.Equal(1, GlobalVariable.GameState);
+            Do("wait 2");
+            Assert.Equal(0, PlayerController.isGod);
+            Assert.Contains("text=\"0\"", Show("Canvas/rebirthNum"));
+            Assert.DoesNotContain("alpha", Show("player") + Do("wait 0.1", "show player"));
+        }
+        Do("press 0 -2", "drag 1 -2 0.5", "release");
+        Assert.NotEqual(0, Pos("player").x);
+    }
+
+    [Fact]
     public void The_hourglass_costs_a_quarter_of_the_time_instead_of_the_round()
     {
         LaunchReturning();
@@ -63,7 +85,12 @@ public class RuleTests : Play
         Assert.Equal(1, PlayerController.isGod);
         HitBy("spider1");
         Assert.Equal(1, GlobalVariable.GameState);
+        // Taken again, the effect stays until the later cover ends.
+        HitBy("LF");
         Do("wait 2");
+        Assert.Equal(1, PlayerController.isGod);
+        Assert.Contains("trigger=isShow", Show("laserFireEffect"));
+        Do("wait 3.1");
         Assert.Equal(0, PlayerController.isGod);
         Assert.Contains("(0.00, 30.00, 0.00) active trigger=reSet", Show("laserFireEffect"));
         HitBy("spider2");
@@ -96,12 +123,38 @@ public class RuleTests : Play
     }
 
     [Fact]
+    public void Lines_hit_only_along_their_own_length()
+    {
+        LaunchReturning();
+        StartRound();
+        // Each line starts past the right edge, as initPos and lineInit place them, and turns along its path.
+        GameObject dotted = Obj("dottedLine1"), flash = Engine.Find("flashLine(Clone)", true);
+        dotted.transform.position = new Vector3(GlobalVariable.win_x + 5.4f, 0, 0);
+        flash.transform.position = new Vector3(GlobalVariable.win_x + 0.1f, 0, 0);
+        Do("send dottedLine1 targetPos", "send dottedLine1 changeAngle");
+        flash.SendMessage("getDrawpoint");
+        flash.SendMessage("changeAngle");
+        flash.SendMessage("StartCollider");
+        Vector3 along = Vector3.zero;
+        foreach (GameObject line in new[] { dotted, flash })
+        {
+            double a = line.transform.localEulerAngles.z * System.Math.PI / 180;
+            along = new Vector3(-(float)System.Math.Sin(a), (float)System.Math.Cos(a), 0);
+            line.transform.position = Pos("player") + new Vector3(along.y, -along.x, 0);
+            Assert.DoesNotContain("barrier kill", Do("wait 0.02"));
+        }
+        flash.transform.position = Pos("player") - along * 3;
+        Assert.Contains("barrier kill", Do("wait 0.02"));
+    }
+
+    [Fact]
     public void The_star_sky_stops_the_spawners_drops_balls_and_gives_the_round_back_after_ten_seconds()
     {
         LaunchReturning();
         StartRound();
         Do("wait 3.5");
         HitBy("SS");
+        Assert.Equal(Pos("player"), Pos("getProp"));
         Assert.Equal(1, PlayerController.isGod);
         Assert.All(Barriers(), s => Assert.Equal(30, Pos(s).y));
         Do("wait 1");
@@ -141,7 +194,7 @@ public class RuleTests : Play
     }
 
     [Fact]
-    public void A_drag_step_of_a_quarter_unit_or_more_is_dropped()
+    public void A_drag_step_of_a_quarter_unit_or_more_is_dropped_and_a_new_touch_starts_afresh()
     {
         LaunchReturning();
         StartRound();
@@ -151,6 +204,9 @@ public class RuleTests : Play
         Assert.Equal(x, Pos("player").x);
         Do("drag 1.6 -2 0.05", "release");
         Assert.True(Pos("player").x > x);
+        x = Pos("player").x;
+        Do("wait 0.1", "press 1.7 -2", "wait 0.1", "release");
+        Assert.Equal(x, Pos("player").x);
     }
 
     [Fact]
@@ -202,6 +258,7 @@ public class RuleTests : Play
         Assert.DoesNotContain("Skin9", Saved());
         Do("click ShopBackBtn", "click NoAd");
         buy._instance.OnPayCallBack("-1");
+        Assert.Contains("refused", Do("send NoAd removeAd"));
         Assert.DoesNotContain("NoAd", Saved());
     }
 
@@ -234,9 +291,13 @@ public class RuleTests : Play
     {
         LaunchReturning("float bestTime 50", "string rank 9.00,8.00,7.00,6.00,5.00");
         StartRound();
+        // A comma-decimal locale changes how times are shown, not the saved ranks.
+        CultureInfo culture = CultureInfo.CurrentCulture;
+        CultureInfo.CurrentCulture = new CultureInfo("de-DE");
         HitBy("spider1");
         Do("wait 1");
-        Assert.Contains("text=\"50.00s\"", Show("settleLayer/bestText"));
+        CultureInfo.CurrentCulture = culture;
+        Assert.Contains("text=\"50,0", Show("settleLayer/bestText"));
         string saved = Saved();
         Assert.Contains("bestTime = 50", saved);
         Assert.Contains("rank = 9.00,8.00,7.00,6.00,5.00", saved);

@@ -112,11 +112,28 @@ namespace UnityEngine
     {
         public Vector2 size = new Vector2(1, 1);
 
+        // Two boxes, each turned by its z angle, overlap unless a side's direction of one of them parts them.
         internal bool Overlaps(BoxCollider2D o)
         {
-            Vector3 a = transform.position, b = o.transform.position, sa = transform.lossyScale, sb = o.transform.lossyScale;
-            return Math.Abs(a.x - b.x) * 2 < Math.Abs(size.x * sa.x) + Math.Abs(o.size.x * sb.x)
-                && Math.Abs(a.y - b.y) * 2 < Math.Abs(size.y * sa.y) + Math.Abs(o.size.y * sb.y);
+            foreach (float angle in new[] { transform.angle, o.transform.angle })
+                for (int i = 0; i < 2; i++)
+                {
+                    double r = (angle + 90 * i) * Math.PI / 180;
+                    Vector2 axis = new Vector2((float)Math.Cos(r), (float)Math.Sin(r));
+                    if (Math.Abs(Along(axis) - o.Along(axis)) >= Reach(axis) + o.Reach(axis)) return false;
+                }
+            return true;
+        }
+
+        float Along(Vector2 axis) { Vector3 p = transform.position; return p.x * axis.x + p.y * axis.y; }
+
+        // Half the box's extent along the axis.
+        float Reach(Vector2 axis)
+        {
+            Vector3 s = transform.lossyScale;
+            double r = transform.angle * Math.PI / 180, cos = Math.Cos(r), sin = Math.Sin(r);
+            return (float)(Math.Abs(size.x * s.x) / 2 * Math.Abs(cos * axis.x + sin * axis.y)
+                + Math.Abs(size.y * s.y) / 2 * Math.Abs(cos * axis.y - sin * axis.x));
         }
     }
 

@@ -135,6 +135,8 @@ namespace UnityEngine
             bool collider = go.components.Any(c => (c is Collider c3 && c3.enabled) || (c is Collider2D c2 && c2.enabled));
             Vector3 s = Camera.main.WorldToScreenPoint(go.transform.position);
             if (!collider || s.x < 0 || s.x > Screen.width || s.y < 0 || s.y > Screen.height) return false;
+            // A tap comes in a frame of its own, after the Starts of objects shown before it.
+            StartPending();
             foreach (MonoBehaviour m in go.components.OfType<MonoBehaviour>().ToList()) Call(m, "OnMouseDown", null);
             foreach (MonoBehaviour m in go.components.OfType<MonoBehaviour>().ToList()) Call(m, "OnMouseUp", null);
             return true;
@@ -242,7 +244,8 @@ namespace UnityEngine
             return mi;
         }
 
-        // Every enabled BoxCollider2D on an active object is a box of its size times the scales up its parents.
+        // Every enabled BoxCollider2D on an active object is a box of its size times the scales up its parents,
+        // turned by the z angles up its parents.
         static void Triggers()
         {
             List<BoxCollider2D> boxes = objects.Where(o => o.activeInHierarchy)

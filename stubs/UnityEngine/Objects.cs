@@ -159,5 +159,8 @@ namespace UnityEngine
                 return new Vector3(s.x * localScale.x, s.y * localScale.y, s.z * localScale.z);
             }
         }
+
+        // The z turn of this object and its parents, in degrees; it turns a BoxCollider2D, not the positions.
+        internal float angle { get { return localEulerAngles.z + (parentTransform == null ? 0 : parentTransform.angle); } }
     }
 }

@@ -19,12 +19,13 @@ namespace UnityEngine
         public static int height { get { return 1280; } }
     }
 
-    // One finger; a press or release shows in GetMouseButtonDown/Up for the next frame.
+    // One finger; a press or release shows in GetMouseButtonDown/Up for the next frame. As in Unity, a lifting
+    // finger still counts in touchCount on that frame.
     public static class Input
     {
         static bool held, downNext, upNext, down, up;
         public static Vector3 mousePosition { get; internal set; }
-        public static int touchCount { get { return held ? 1 : 0; } }
+        public static int touchCount { get { return held || up ? 1 : 0; } }
         public static bool GetMouseButton(int button) { return button == 0 && held; }
         public static bool GetMouseButtonDown(int button) { return button == 0 && down; }
         public static bool GetMouseButtonUp(int button) { return button == 0 && up; }

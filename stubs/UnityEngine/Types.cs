@@ -46,7 +46,7 @@ namespace UnityEngine
     public struct Quaternion
     {
         public float x, y, z, w;
-        // Rotation plays no part in this stand-in, so any angle gives the identity.
+        // The scripts pass it only to Instantiate, which ignores it, so any angle gives the identity.
         public static Quaternion AngleAxis(float angle, Vector3 axis) { return new Quaternion { w = 1 }; }
     }
 
