@@ -112,28 +112,40 @@ namespace UnityEngine
     {
         public Vector2 size = new Vector2(1, 1);
 
-        // Two boxes, each turned by its z angle, overlap unless a side's direction of one of them parts them.
+        // Two boxes, each turned by its z angle, overlap unless the direction of a side of one of them parts them.
         internal bool Overlaps(BoxCollider2D o)
         {
-            foreach (float angle in new[] { transform.angle, o.transform.angle })
-                for (int i = 0; i < 2; i++)
-                {
-                    double r = (angle + 90 * i) * Math.PI / 180;
-                    Vector2 axis = new Vector2((float)Math.Cos(r), (float)Math.Sin(r));
-                    if (Math.Abs(Along(axis) - o.Along(axis)) >= Reach(axis) + o.Reach(axis)) return false;
-                }
+            Box a = new Box(this), b = new Box(o);
+            foreach (Vector2 axis in new[] { a.u, a.v, b.u, b.v })
+                if (Math.Abs(a.Along(axis) - b.Along(axis)) >= a.Reach(axis) + b.Reach(axis)) return false;
             return true;
         }
 
-        float Along(Vector2 axis) { Vector3 p = transform.position; return p.x * axis.x + p.y * axis.y; }
-
-        // Half the box's extent along the axis.
-        float Reach(Vector2 axis)
+        // A collider's box in the world: its centre, its side directions u and v, and its half sizes along them.
+        struct Box
         {
-            Vector3 s = transform.lossyScale;
-            double r = transform.angle * Math.PI / 180, cos = Math.Cos(r), sin = Math.Sin(r);
-            return (float)(Math.Abs(size.x * s.x) / 2 * Math.Abs(cos * axis.x + sin * axis.y)
-                + Math.Abs(size.y * s.y) / 2 * Math.Abs(cos * axis.y - sin * axis.x));
+            public Vector2 u, v;
+            Vector3 centre;
+            float halfWidth, halfHeight;
+
+            public Box(BoxCollider2D c)
+            {
+                Vector3 s = c.transform.lossyScale;
+                double r = c.transform.angle * Math.PI / 180;
+                u = new Vector2((float)Math.Cos(r), (float)Math.Sin(r));
+                v = new Vector2(-u.y, u.x);
+                centre = c.transform.position;
+                halfWidth = Math.Abs(c.size.x * s.x) / 2;
+                halfHeight = Math.Abs(c.size.y * s.y) / 2;
+            }
+
+            public float Along(Vector2 axis) { return centre.x * axis.x + centre.y * axis.y; }
+
+            // Half the box's extent along the axis.
+            public float Reach(Vector2 axis)
+            {
+                return halfWidth * Math.Abs(u.x * axis.x + u.y * axis.y) + halfHeight * Math.Abs(v.x * axis.x + v.y * axis.y);
+            }
         }
     }
 
