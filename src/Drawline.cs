@@ -186,6 +186,7 @@ public class Drawline : MonoBehaviour
     public void resetdraw()
     {
         CancelInvoke("draw");
+        CancelInvoke("startShow");
         linecollider.enabled = false;
         lineAnimator.Play("empty");
     }

@@ -41,7 +41,8 @@ public class TimeCount : MonoBehaviour
         times = tnum;
         timetext.text = times + "";
 
-        // Adds 0.01 every 0.01 s of scaled time, so pausing with timeScale 0 also stops the timer.
+        // Adds each frame's scaled time (the 0.01 s repeat runs at most once a frame), so pausing with
+        // timeScale 0 also stops the timer.
         InvokeRepeating("addtime", 0, 0.01f);
     }
 
@@ -80,7 +81,7 @@ public class TimeCount : MonoBehaviour
 
     void addtime()
     {
-        times = times + 0.01f;
+        times = times + Time.deltaTime;
         timetext.text = times.ToString("F") + "s";
     }
 

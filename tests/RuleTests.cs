@@ -120,6 +120,11 @@ public class RuleTests : Play
         Do("wait 0.02");
         Assert.False(line.GetComponent<BoxCollider2D>().enabled);
         Assert.Equal("empty", line.GetComponent<Animator>().state);
+        // A line drawn in the second before the hit shows no more.
+        Animator[] lines = GameObject.FindGameObjectsWithTag("barrier").Where(b => b.name == "flashLine(Clone)").Select(b => b.GetComponent<Animator>()).ToArray();
+        foreach (Animator a in lines) a.SetTrigger("reSet");
+        Do("wait 1");
+        Assert.DoesNotContain(lines, a => a.lastTrigger == "isShow");
     }
 
     [Fact]

@@ -68,6 +68,7 @@ namespace UnityEngine
     {
         public const float PI = (float)Math.PI;
         public static float Sqrt(float f) { return (float)Math.Sqrt(f); }
+        public static float Abs(float f) { return Math.Abs(f); }
         public static float Atan(float f) { return (float)Math.Atan(f); }
     }
 }
