@@ -56,7 +56,7 @@ public class BarrierInit : MonoBehaviour {
 
     void showbarrier()
     {
-        if (GlobalVariable.GameState != 1)
+        if (GlobalVariable.GameState != gamestate.play)
         {
             CancelInvoke("showbarrier");
             return;

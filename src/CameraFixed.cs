@@ -130,7 +130,7 @@ public class CameraFixed : MonoBehaviour
     //启动震动，上锁
     public static void shakeCamera(float sTime, float sDelta)
     {
-        if (!isshakeCamera && GlobalVariable.GameState == 1)
+        if (!isshakeCamera && GlobalVariable.GameState == gamestate.play)
         {
             isshakeCamera = true;
             shakeTime = sTime;

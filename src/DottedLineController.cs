@@ -118,7 +118,7 @@ public class DottedLineController : MonoBehaviour {
 
     void iscanMove()//判断线段是否可以移动
     {
-        if (GlobalVariable.GameState == 1)
+        if (GlobalVariable.GameState == gamestate.play)
         {
             // The line runs with chance 6 in 8; otherwise it retries after 3.5 s.
             int num = Random.Range(0, 8);
@@ -150,7 +150,7 @@ public class DottedLineController : MonoBehaviour {
         else
         {
             CancelInvoke("moveLine");
-            if (GlobalVariable.GameState == 1)
+            if (GlobalVariable.GameState == gamestate.play)
             {
                 Invoke("iscanMove", 3.5f);
             }

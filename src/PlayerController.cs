@@ -193,7 +193,7 @@ public class PlayerController : MonoBehaviour {
 
         // The saved Skin index is used directly into PiFu, so PiFu needs an entry for every index
         // that can be saved.
-        GetComponent<SpriteRenderer>().sprite = PiFu[PlayerPrefs.GetInt("Skin", 0)];
+        GetComponent<SpriteRenderer>().sprite = PiFu[PlayerPrefs.GetInt(strmsg.Skin, 0)];
 
         // Polls every 0.01 s until GameState becomes gameStart.
         InvokeRepeating("isStartGame", 0, 0.01f);
@@ -208,7 +208,7 @@ public class PlayerController : MonoBehaviour {
         // Picks the TimeCount start value per skin, from 0 for normal up to 28 for the last five
         // skins. Those five also rearrange the skill icons. An unlisted skin number calls
         // startCount not at all and moves no icons.
-        int skinnum=PlayerPrefs.GetInt("Skin",0);
+        int skinnum=PlayerPrefs.GetInt(strmsg.Skin,0);
 
         if (skinnum == (int)SkinControl.skinRefer.normal)
             tCount.startCount(0f);

@@ -28,7 +28,7 @@ public class ShelterCenter : MonoBehaviour {
 
     void showShelter()
     {
-        if (GlobalVariable.GameState != 1)
+        if (GlobalVariable.GameState != gamestate.play)
         {
             CancelInvoke("showShelter");
             return;

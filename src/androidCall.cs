@@ -19,11 +19,11 @@ public class AndroidCall : MonoBehaviour
         AndroidJavaClass jc = new AndroidJavaClass("com.unity3d.player.UnityPlayer");
         ajo = jc.GetStatic<AndroidJavaObject>("currentActivity");
         DCAgent.setReportMode(DCReportMode.DC_DEFAULT);
-        DCAgent.getInstance().initWithAppIdAndChannelId("YOUR_DATAEYE_APP_ID", "google_play");
-        sharetime = PlayerPrefs.GetInt("ShareTimes", 0);
+        DCAgent.getInstance().initWithAppIdAndChannelId(dataeyeMsg.appid, dataeyeMsg.channelid);
+        sharetime = PlayerPrefs.GetInt(strmsg.ShareTimes, 0);
         // Achievement flags are stored as one comma string of five "0" or "1" values; index 4 is
         // the share achievement.
-        Achievement_arr = PlayerPrefs.GetString("Achievement", "0,0,0,0,0").Split(','); ;
+        Achievement_arr = PlayerPrefs.GetString(strmsg.Achievement, "0,0,0,0,0").Split(','); ;
         // The ad config is only fetched when the no-ad flag is not set, so canShowAd then keeps
         // its default false.
         if (PlayerPrefs.GetInt("NoAd", 0) == 0)
@@ -135,9 +135,9 @@ public class AndroidCall : MonoBehaviour
                 {
                     modifyAchievement = modifyAchievement + "," + Achievement_arr[i];
                 }
-                PlayerPrefs.SetString("Achievement", modifyAchievement);
+                PlayerPrefs.SetString(strmsg.Achievement, modifyAchievement);
             }
-            PlayerPrefs.SetInt("ShareTimes", sharetime);
+            PlayerPrefs.SetInt(strmsg.ShareTimes, sharetime);
         }
         else if (status.Equals("0"))
         {

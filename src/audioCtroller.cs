@@ -10,11 +10,11 @@ public class audioCtroller : MonoBehaviour {
 		// A saved "audio" of 1 means muted; 0 or no saved value means music plays.
 		if (PlayerPrefs.GetInt ("audio", 0) == 1) {
 			bgm.Stop ();
-			if (GlobalVariable.language == 2) {
+			if (GlobalVariable.language == languagetype.english) {
 				// Sprites come in pairs: 0/1 for language 2, 2/3 for language 0, with on first and
 				// off second. Any other language keeps the current sprite.
 				transform.GetComponent<SpriteRenderer> ().sprite = bg [1];
-			} else if (GlobalVariable.language == 0) {
+			} else if (GlobalVariable.language == languagetype.simplified_Chinese) {
 				transform.GetComponent<SpriteRenderer> ().sprite = bg [3];
 			}
 		}
@@ -24,17 +24,17 @@ public class audioCtroller : MonoBehaviour {
 		if (!bgm.isPlaying) {
 			bgm.Play ();
 			PlayerPrefs.SetInt("audio", 0);
-			if (GlobalVariable.language == 2) {
+			if (GlobalVariable.language == languagetype.english) {
 				transform.GetComponent<SpriteRenderer> ().sprite = bg [0];
-			} else if (GlobalVariable.language == 0) {
+			} else if (GlobalVariable.language == languagetype.simplified_Chinese) {
 				transform.GetComponent<SpriteRenderer> ().sprite = bg [2];
 			}
 		} else if (bgm.isPlaying) {
 			bgm.Stop ();
 			PlayerPrefs.SetInt("audio", 1);
-			if (GlobalVariable.language == 2) {
+			if (GlobalVariable.language == languagetype.english) {
 				transform.GetComponent<SpriteRenderer> ().sprite = bg [1];
-			} else if (GlobalVariable.language == 0) {
+			} else if (GlobalVariable.language == languagetype.simplified_Chinese) {
 				transform.GetComponent<SpriteRenderer> ().sprite = bg [3];
 			}
 		}

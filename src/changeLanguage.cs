@@ -97,9 +97,9 @@ public class changeLanguage : MonoBehaviour {
 	private void Start () {
 		_instance = this;
 		languageSelRender = GetComponent<SpriteRenderer>();
-		if (GlobalVariable.language == 2) {
+		if (GlobalVariable.language == languagetype.english) {
 			changeToEnglish();
-		}else if (GlobalVariable.language == 0) {
+		}else if (GlobalVariable.language == languagetype.simplified_Chinese) {
 			changeToChinese();
 		}
 	}
@@ -108,9 +108,9 @@ public class changeLanguage : MonoBehaviour {
 	/// neither 0 nor 2.
 	/// </summary>
 	private void OnMouseDown() {
-		if (GlobalVariable.language == 2) {
+		if (GlobalVariable.language == languagetype.english) {
 			changeToChinese();
-		}else if (GlobalVariable.language == 0) {
+		}else if (GlobalVariable.language == languagetype.simplified_Chinese) {
 			changeToEnglish();
 		}
 	}
@@ -121,14 +121,14 @@ public class changeLanguage : MonoBehaviour {
 	/// </summary>
 	public void changeToEnglish() {
 		languageSelRender.sprite = languageSelsprite[0];
-		GlobalVariable.language = 2;
-		PlayerPrefs.SetInt("Language",2);
+		GlobalVariable.language = languagetype.english;
+		PlayerPrefs.SetInt("Language",languagetype.english);
 
 		// changeSetting reads PlayerPrefs "audio" so the switch image keeps its on or off state in
 		// the new language.
-		changeSetting(2);
-		changeSettleLayer(2);
-		changeShop(2);
+		changeSetting(languagetype.english);
+		changeSettleLayer(languagetype.english);
+		changeShop(languagetype.english);
 
 		ranklayer_rankRender.sprite = ranklayer_rankSprite[0];
 		teamRender.sprite = teamSprite[0];
@@ -153,12 +153,12 @@ public class changeLanguage : MonoBehaviour {
 	/// </summary>
 	public void changeToChinese() {
 		languageSelRender.sprite = languageSelsprite[1];
-		GlobalVariable.language = 0;
-		PlayerPrefs.SetInt("Language",0);
+		GlobalVariable.language = languagetype.simplified_Chinese;
+		PlayerPrefs.SetInt("Language",languagetype.simplified_Chinese);
 
-		changeSetting(0);
-		changeSettleLayer(0);
-		changeShop(0);
+		changeSetting(languagetype.simplified_Chinese);
+		changeSettleLayer(languagetype.simplified_Chinese);
+		changeShop(languagetype.simplified_Chinese);
 
 		ranklayer_rankRender.sprite = ranklayer_rankSprite[1];
 		teamRender.sprite = teamSprite[1];
@@ -180,12 +180,12 @@ public class changeLanguage : MonoBehaviour {
 
 	//------shop
 	private void changeShop(int type) {
-		if (type == 2) {
+		if (type == languagetype.english) {
 			confirmRender.sprite = confirmSprite[0];
 			shopTitleRender.sprite = shopTitleSprite[0];
 			roleRender.sprite = roleSprite[0];
 			propsshopRender.sprite = propsshopSprite[0];
-		}else if (type == 0) {
+		}else if (type == languagetype.simplified_Chinese) {
 			confirmRender.sprite = confirmSprite[1];
 			shopTitleRender.sprite = shopTitleSprite[1];
 			roleRender.sprite = roleSprite[1];
@@ -193,11 +193,11 @@ public class changeLanguage : MonoBehaviour {
 		}
 	}
 	private void changeSettleLayer(int type) {
-		if (type == 2) {
+		if (type == languagetype.english) {
 			scoreRender.sprite = scoreSprite[0];
 			bestscoreRender.sprite = bestscoreSprite[0];
 			settlerankRender.sprite = settlerankSprite[0];
-		}else if (type == 0) {
+		}else if (type == languagetype.simplified_Chinese) {
 			scoreRender.sprite = scoreSprite[1];
 			bestscoreRender.sprite = bestscoreSprite[1];
 			settlerankRender.sprite = settlerankSprite[1];
@@ -209,7 +209,7 @@ public class changeLanguage : MonoBehaviour {
 	/// its button.
 	/// </summary>
 	private void changeSetting(int type) {
-		if (type == 2) {
+		if (type == languagetype.english) {
 			titleRender.sprite = titleSprite[0];
 			sensitivityText.transform.localPosition = new Vector3(0.2f,sensitivityText.transform.localPosition.y,sensitivityText.transform.localPosition.z);
 			sensitivityText.GetComponent<SpriteRenderer>().sprite = sensitivityTextSprite[0];
@@ -228,7 +228,7 @@ public class changeLanguage : MonoBehaviour {
 			privacyTextObj.GetComponent<SpriteRenderer>().sprite = privacySprite[0];
 			serviveTextObj.transform.localPosition = new Vector3(0.92f,serviveTextObj.transform.localPosition.y,serviveTextObj.transform.localPosition.z);
 			serviveTextObj.GetComponent<SpriteRenderer>().sprite = serviveSprite[0];
-		}else if (type == 0) {
+		}else if (type == languagetype.simplified_Chinese) {
 			titleRender.sprite = titleSprite[1];
 			sensitivityText.transform.localPosition = new Vector3(-0.27f,sensitivityText.transform.localPosition.y,sensitivityText.transform.localPosition.z);
 			sensitivityText.GetComponent<SpriteRenderer>().sprite = sensitivityTextSprite[1];

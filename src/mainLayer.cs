@@ -93,14 +93,14 @@ public class mainLayer : MonoBehaviour {
 		skull.GetComponent<skullCtroller>().unInvoke();
 		transform.position += new Vector3(10,0,0);
 		// isGameOver waits for GameState to return to 0, which marks the end of the round.
-		GlobalVariable.GameState = 1;
+		GlobalVariable.GameState = gamestate.play;
 		audioOn.GetComponent<audioCtroller>().PlayMainMusic();
 		InvokeRepeating("isGameOver",0,0.01f);
 	}
 
 	//是否死可了
 	private void isGameOver() {
-		if (GlobalVariable.GameState == 0) {
+		if (GlobalVariable.GameState == gamestate.home) {
 			CancelInvoke("isGameOver");
 			// Reverses the +10 shift from movePos, bringing x back to 0 so a swipe can start a
 			// round again.

@@ -26,9 +26,9 @@ public class pauseEvent : MonoBehaviour {
     
     void OnMouseDown()
     {
-        if (GlobalVariable.GameState == 1)
+        if (GlobalVariable.GameState == gamestate.play)
         {
-            GlobalVariable.GameState = 3;
+            GlobalVariable.GameState = gamestate.pause;
             rbe.enabled = true;
             // timeScale 0 freezes every Invoke and every move based on deltaTime in the hazards.
             Time.timeScale = 0;
@@ -38,9 +38,9 @@ public class pauseEvent : MonoBehaviour {
             // equal or the button drifts.
             transform.position += new Vector3(2.6f, win_y - 3f, 0);
 
-        }else if (GlobalVariable.GameState == 3)
+        }else if (GlobalVariable.GameState == gamestate.pause)
         {
-            GlobalVariable.GameState = 0;
+            GlobalVariable.GameState = gamestate.home;
             rbe.enabled = false;
             Time.timeScale = 1;
             pauseLayer.transform.position = new Vector3(-15f, 0f,-1f);

@@ -31,7 +31,7 @@ public class propsController : MonoBehaviour {
 
     void createprop()
     {
-        if (GlobalVariable.GameState != 1)
+        if (GlobalVariable.GameState != gamestate.play)
         {
             CancelInvoke("createprop");
             return;

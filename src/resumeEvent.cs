@@ -19,9 +19,9 @@ public class resumeEvent : MonoBehaviour {
     
     void OnMouseUp()
     {
-        if (GlobalVariable.GameState == 3)
+        if (GlobalVariable.GameState == gamestate.pause)
         {
-            GlobalVariable.GameState = 1;
+            GlobalVariable.GameState = gamestate.play;
             rbe.enabled = false;
             Time.timeScale = 1;
             transform.parent.position = new Vector3(-15f, 0f, -1f);

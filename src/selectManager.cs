@@ -16,11 +16,11 @@ public class selectManager : MonoBehaviour {
     void OnMouseDown()
     {
         selectNum = transform;
-        if (GlobalVariable.language == 2)
+        if (GlobalVariable.language == languagetype.english)
         {
             changeLanguage._instance.changeToEnglish();
         }
-        else if (GlobalVariable.language == 0)
+        else if (GlobalVariable.language == languagetype.simplified_Chinese)
         {
             changeLanguage._instance.changeToChinese();
         }
