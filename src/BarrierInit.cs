@@ -19,7 +19,7 @@ public class BarrierInit : MonoBehaviour {
         win_y = GlobalVariable.win_y;
         barriers = new GameObject[spiders.Length + 1];
         spiders.CopyTo(barriers, 0);
-        barriers[spiders.Length] = Instantiate(hourglassPrefab, new Vector3(0, 30, 0), Quaternion.AngleAxis(0, Vector3.zero)) as GameObject;
+        barriers[spiders.Length] = Instantiate(hourglassPrefab, new Vector3(0, 30, 0), Quaternion.identity);
     }
 
     public void startgamebarrier()

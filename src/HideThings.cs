@@ -13,7 +13,7 @@ public BoxCollider[] items;
 public Transform[] pageBtn;
 void Start()
 {
-rbe = GameObject.FindGameObjectWithTag("MainCamera").GetComponent("RapidBlurEffect") as RapidBlurEffect;
+rbe = GameObject.FindGameObjectWithTag("MainCamera").GetComponent<RapidBlurEffect>();
 }
 void OnMouseDown()
  {

@@ -23,7 +23,7 @@ public class AndroidCall : MonoBehaviour
         sharetime = PlayerPrefs.GetInt(strmsg.ShareTimes, 0);
         // Achievement flags are stored as one comma string of five "0" or "1" values; index 4 is
         // the share achievement.
-        Achievement_arr = PlayerPrefs.GetString(strmsg.Achievement, "0,0,0,0,0").Split(','); ;
+        Achievement_arr = PlayerPrefs.GetString(strmsg.Achievement, "0,0,0,0,0").Split(',');
         // The ad config is only fetched when the no-ad flag is not set, so canShowAd then keeps
         // its default false.
         if (PlayerPrefs.GetInt("NoAd", 0) == 0)

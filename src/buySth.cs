@@ -16,7 +16,7 @@ public Transform[] pageBtn;
 public Transform starShop;
 void Start()
 {
-rbe = GameObject.FindGameObjectWithTag("MainCamera").GetComponent("RapidBlurEffect") as RapidBlurEffect;
+rbe = GameObject.FindGameObjectWithTag("MainCamera").GetComponent<RapidBlurEffect>();
 }
 
 public void show(int tag)

@@ -81,9 +81,8 @@ public class lineController : MonoBehaviour {
                 x = win_x + 0.1f;
                 y = Random.Range(-win_y + 1.5f, win_y - 1.5f);
             }
-            // AngleAxis with a zero axis is used to give an unrotated start; Drawline sets the
-            // real angle before each show.
-            lineObject[i] = Instantiate(linePrefab, new Vector3(x, y, 0) , Quaternion.AngleAxis(0,Vector3.zero)) as GameObject;
+            // Unrotated at first; Drawline sets the real angle before each show.
+            lineObject[i] = Instantiate(linePrefab, new Vector3(x, y, 0) , Quaternion.identity);
         }
     }
 }

@@ -22,7 +22,7 @@ public class screenswitchController : MonoBehaviour {
         for (int i = 0; i < balls.Length; i++)
         {
             GameObject prefab = i < 5 ? starballPrefab : nostarballPrefab;
-            balls[i] = (Instantiate(prefab, new Vector3(-7.0f, 0.0f, -1.0f), Quaternion.AngleAxis(0, Vector3.zero)) as GameObject).transform;
+            balls[i] = Instantiate(prefab, new Vector3(-7.0f, 0.0f, -1.0f), Quaternion.identity).transform;
         }
     }
 

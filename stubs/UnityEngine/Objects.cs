@@ -25,13 +25,13 @@ namespace UnityEngine
         }
 
         // Clones a GameObject with its children and components; the clone is named NAME(Clone).
-        public static Object Instantiate(Object original, Vector3 position, Quaternion rotation)
+        public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation) where T : Object
         {
-            GameObject go = Engine.Clone((GameObject)original, null);
+            GameObject go = Engine.Clone(original as GameObject, null);
             go.name = original.name + "(Clone)";
             go.transform.position = position;
             if (Engine.loaded) Engine.Wake(go);
-            return go;
+            return go as T;
         }
     }
 
@@ -62,8 +62,6 @@ namespace UnityEngine
         }
 
         public T GetComponent<T>() { return components.OfType<T>().FirstOrDefault(); }
-
-        public Component GetComponent(string type) { return components.FirstOrDefault(c => c.GetType().Name == type); }
 
         public T AddComponent<T>() where T : Component, new()
         {

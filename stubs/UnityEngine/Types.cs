@@ -46,8 +46,8 @@ namespace UnityEngine
     public struct Quaternion
     {
         public float x, y, z, w;
-        // The scripts pass it only to Instantiate, which ignores it, so any angle gives the identity.
-        public static Quaternion AngleAxis(float angle, Vector3 axis) { return new Quaternion { w = 1 }; }
+        // The scripts pass it only to Instantiate, which ignores it.
+        public static Quaternion identity { get { return new Quaternion { w = 1 }; } }
     }
 
     public struct Color
