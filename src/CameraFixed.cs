@@ -45,11 +45,11 @@ public class CameraFixed : MonoBehaviour
         }
         // The top right corner in world space gives the half width and half height that every
         // spawner uses; the camera is at the origin, so both are positive.
-        Vector2 temp = Camera.main.ScreenToWorldPoint(new Vector2(Screen.width, Screen.height));
+        Vector2 topRight = Camera.main.ScreenToWorldPoint(new Vector2(Screen.width, Screen.height));
 
         //全局变量
-        GlobalVariable.win_x = temp.x;
-        GlobalVariable.win_y = temp.y;
+        GlobalVariable.win_x = topRight.x;
+        GlobalVariable.win_y = topRight.y;
         GlobalVariable.language = PlayerPrefs.GetInt("Language", languagetype.english);
         
         loadingLayer.position = new Vector3(0, 0f, -4f);

@@ -25,20 +25,20 @@ public class DottedLineController : MonoBehaviour {
     /// </summary>
     void initPos()//设定线段初始位置
     {
-        int num = Random.Range(0, 80);
+        int side = Random.Range(0, 80);
         float x;
         float y;
-        if (num < 20)
+        if (side < 20)
         {
             x = -win_x - halfLength - 0.1f;
             y = Random.Range(-win_y / 2, win_y / 2);
         }
-        else if (num < 40)
+        else if (side < 40)
         {
             x = Random.Range(-win_x / 2, win_x / 2);
             y = win_y + halfLength + 0.1f;
         }
-        else if (num < 60)
+        else if (side < 60)
         {
             x = Random.Range(-win_x / 2, win_x / 2);
             y = -win_y - halfLength - 0.1f;
@@ -121,8 +121,8 @@ public class DottedLineController : MonoBehaviour {
         if (GlobalVariable.GameState == gamestate.play)
         {
             // The line runs with chance 6 in 8; otherwise it retries after 3.5 s.
-            int num = Random.Range(0, 8);
-            if (num < 6)
+            int roll = Random.Range(0, 8);
+            if (roll < 6)
             {
                 initPos();
                 targetPos();

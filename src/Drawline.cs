@@ -23,21 +23,21 @@ public class Drawline : MonoBehaviour
         lineAnimator = GetComponent<Animator>();
     }
     /// <summary>
-    /// num is 1 to 3, so each of the three branches has an equal chance; the point lands on one of
+    /// side is 1 to 3, so each of the three branches has an equal chance; the point lands on one of
     /// the other three edges, 0.1 outside.
     /// </summary>
     void getDrawpoint()//设置线段目标位置
     {
 
-        int num = Random.Range(1, 4);
+        int side = Random.Range(1, 4);
         if (transform.position.x > win_x)
         {
-            if (num < 2)
+            if (side < 2)
             {
                 ex = Random.Range(-win_x, win_x - 1);
                 ey = win_y + 0.1f;
             }
-            else if (num < 3)
+            else if (side < 3)
             {
                 ex = -win_x - 0.1f;
                 ey = Random.Range(-win_y, win_y);
@@ -50,12 +50,12 @@ public class Drawline : MonoBehaviour
         }
         else if (transform.position.x < -win_x)
         {
-            if (num < 2)
+            if (side < 2)
             {
                 ex = Random.Range(-win_x + 1, win_x);
                 ey = -win_y - 0.1f;
             }
-            else if (num < 3)
+            else if (side < 3)
             {
                 ex = win_x + 0.1f;
                 ey = Random.Range(-win_y, win_y);
@@ -68,13 +68,13 @@ public class Drawline : MonoBehaviour
         }
         else if (transform.position.y > win_y)
         {
-            if (num < 2)
+            if (side < 2)
             {
                 // The 1.5 margin keeps the end away from the corner next to the top start.
                 ey = Random.Range(-win_y, win_y - 1.5f);
                 ex = -win_x - 0.1f;
             }
-            else if (num < 3)
+            else if (side < 3)
             {
                 ey = -win_y - 0.1f;
                 ex = Random.Range(-win_x, win_x);
@@ -87,12 +87,12 @@ public class Drawline : MonoBehaviour
         }
         else if (transform.position.y < -win_y)
         {
-            if (num < 2)
+            if (side < 2)
             {
                 ey = Random.Range(-win_y + 1.5f, win_y);
                 ex = -win_x - 0.1f;
             }
-            else if (num < 3)
+            else if (side < 3)
             {
                 ey = win_y + 0.1f;
                 ex = Random.Range(-win_x, win_x);
@@ -143,8 +143,8 @@ public class Drawline : MonoBehaviour
     {
         // A line is drawn only with chance 60 in 100 on each repeat; the random delay of up to 1 s
         // spreads out when lines appear.
-        int num = Random.Range(0, 100);
-        if (num < 60)
+        int roll = Random.Range(0, 100);
+        if (roll < 60)
         {
             lineWidth = 0.05f;
             getDrawpoint();
@@ -153,8 +153,8 @@ public class Drawline : MonoBehaviour
             transform.localScale = new Vector3(lineWidth, 1, 1);
 
 
-            float num1 = Random.Range(0, 1.0f);
-            Invoke("startShow", num1);
+            float delay = Random.Range(0, 1.0f);
+            Invoke("startShow", delay);
         }
 
     }

@@ -18,9 +18,9 @@ public class TimeCount : MonoBehaviour
     void Start()
     {
         win_y = GlobalVariable.win_y;
-        Vector3 temp1 = transform.position;
-        temp1.y = win_y - 0.6f;
-        transform.position = temp1;
+        Vector3 pos = transform.position;
+        pos.y = win_y - 0.6f;
+        transform.position = pos;
         timetext = countTime.GetComponent<Text>();
         rebirthtext = GameObject.Find("Canvas/rebirthNum").GetComponent<Text>();
         startext = GameObject.Find("Canvas/starNum").GetComponent<Text>();
@@ -30,7 +30,7 @@ public class TimeCount : MonoBehaviour
     /// Moves the HUD parent on screen and reloads the saved star total; stars from this run are
     /// added on top only in removeCount.
     /// </summary>
-    public void startCount(float tnum)
+    public void startCount(float startTime)
     {
         transform.parent.position = new Vector3(0f, 0f, 0f);
         starnum = PlayerPrefs.GetInt("StarBallNum", 0);
@@ -38,7 +38,7 @@ public class TimeCount : MonoBehaviour
         startext.text = starnum + "";
         rebirthnum = 0;
         rebirthtext.text = rebirthnum + "";
-        times = tnum;
+        times = startTime;
         timetext.text = times + "";
 
         // Adds each frame's scaled time (the 0.01 s repeat runs at most once a frame), so pausing with

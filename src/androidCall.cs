@@ -53,25 +53,25 @@ public class AndroidCall : MonoBehaviour
     /// </summary>
     void getAdPermission(JsonData jd)
     {
-        string cansell = jd["canShowAd"].ToString().ToLower();
-        if (cansell.Equals("true"))
+        string canShowAd = jd["canShowAd"].ToString().ToLower();
+        if (canShowAd.Equals("true"))
         {
             GlobalVariable.canShowAd = true;
         }
-        else if (cansell.Equals("false"))
+        else if (canShowAd.Equals("false"))
         {
             GlobalVariable.canShowAd = false;
         }
-        string dtc = jd["deadCountPopAd"].ToString().ToLower();
-        GlobalVariable.dietimeToShow = int.Parse(dtc);
+        string deadCount = jd["deadCountPopAd"].ToString().ToLower();
+        GlobalVariable.dietimeToShow = int.Parse(deadCount);
     }
 
 
     /*-----------------android通用call方法------------------*/
     //发起支付
-    public void pay(int count, int produceId, int produceTyp)
+    public void pay(int count, int productId, int productType)
     {
-        ajo.Call("pay", new object[] { count, produceId, produceTyp, 2 });
+        ajo.Call("pay", new object[] { count, productId, productType, 2 });
     }
 
     //显示广告

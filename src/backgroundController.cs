@@ -28,10 +28,10 @@ public class BackgroundController : MonoBehaviour {
     {
         // Same bucket rule as the full screen picker: 0..10 is the first entry; with fewer than 6
         // entries a high roll keeps the current one.
-        int num = Random.Range(0, 60);
+        int roll = Random.Range(0, 60);
         for (int i = 1; i <= SR.Length; i++)
         {
-            if (num <= i*10)
+            if (roll <= i*10)
             {
                 if (originbg)
                 {

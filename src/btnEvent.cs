@@ -19,7 +19,7 @@ public class btnEvent : MonoBehaviour {
     public Text starBallNumText;
 
 	public bool isclick=false;
-    GameObject Setting;
+    GameObject setting;
     private RapidBlurEffect rbe;
 
     public GameObject story;
@@ -31,7 +31,7 @@ public class btnEvent : MonoBehaviour {
         mainLayer = GameObject.Find("mainLayer");
         player = GameObject.FindGameObjectWithTag("player");
 
-        Setting = GameObject.Find("setting");
+        setting = GameObject.Find("setting");
         rbe = GameObject.FindGameObjectWithTag("MainCamera").GetComponent<RapidBlurEffect>();
     }
     /// <summary>
@@ -62,7 +62,7 @@ public class btnEvent : MonoBehaviour {
             // Blur is turned on behind the settings and ranking panels.
             rbe.enabled = true;
 
-            Setting.transform.position = new Vector3(0f, 0f, 0f);
+            setting.transform.position = new Vector3(0f, 0f, 0f);
             player.transform.position = new Vector3(20f, 20f, 0f);
             mainLayer.transform.position = new Vector3(20f, 0f, 0f);
         }

@@ -30,26 +30,26 @@ public class buy : MonoBehaviour {
     void OnMouseDown()
     {
         string itemName = selectManager.selectNum.name;
-        int num = int.Parse(itemName.Substring(6)) - 1;
-        if (num >= 12)
+        int item = int.Parse(itemName.Substring(6)) - 1;
+        if (item >= 12)
         {
             buysth.show(12, itemName);
         }
-        else if (num == 0 || PlayerPrefs.GetInt(strmsg.Skin + num, 0) == 1)
+        else if (item == 0 || PlayerPrefs.GetInt(strmsg.Skin + item, 0) == 1)
         {
-            wear(num);
+            wear(item);
         }
-        else if (num >= 6)
+        else if (item >= 6)
         {
             buyThings = 1;
-            payskin = num;
-            AndroidCall._instance.pay(1, num - 6, 0);
+            payskin = item;
+            AndroidCall._instance.pay(1, item - 6, 0);
         }
-        else if (PlayerPrefs.GetInt("StarBallNum", 0) >= price[num])
+        else if (PlayerPrefs.GetInt("StarBallNum", 0) >= price[item])
         {
-            addStars(-price[num]);
-            PlayerPrefs.SetInt(strmsg.Skin + num, 1);
-            wear(num);
+            addStars(-price[item]);
+            PlayerPrefs.SetInt(strmsg.Skin + item, 1);
+            wear(item);
         }
         else
         {
@@ -63,11 +63,11 @@ public class buy : MonoBehaviour {
         starBallNumText.text = PlayerPrefs.GetInt("StarBallNum", 0).ToString();
     }
 
-    void wear(int num)
+    void wear(int skin)
     {
-        PlayerPrefs.SetInt(strmsg.Skin, num);
-        player.GetComponent<SpriteRenderer>().sprite = player.GetComponent<PlayerController>().PiFu[num];
-        buysth.show(num);
+        PlayerPrefs.SetInt(strmsg.Skin, skin);
+        player.GetComponent<SpriteRenderer>().sprite = player.GetComponent<PlayerController>().PiFu[skin];
+        buysth.show(skin);
     }
 
     //支付回调："1"为成功

@@ -28,11 +28,11 @@ public class IOSCall : MonoBehaviour
         InitIAPManager();
     }
 
-    public void Pay(int produceID)
+    public void Pay(int productId)
     {
         if (IsProductAvailable())
         {
-            BuyProduct(produceID);
+            BuyProduct(productId);
         }
         else
         {
@@ -61,12 +61,12 @@ public class IOSCall : MonoBehaviour
         {
             foreach (string e in propCode)
             {
-                int num = int.Parse(e);
-                if (num >= 0 && num <= 5)
+                int code = int.Parse(e);
+                if (code >= 0 && code <= 5)
                 {
-                    reSetBuyEvent._instance.resetbuy(num);
+                    reSetBuyEvent._instance.resetbuy(code);
                 }
-                else if(num == 7)
+                else if(code == 7)
                 {
                     NoAdEvent._instance.resetbuy();
                 }

@@ -58,20 +58,20 @@ public class lineController : MonoBehaviour {
         {
             // Spawns just 0.1 outside a random edge, with a margin of 1 (x) or 1.5 (y) from the
             // corners.
-            int num = Random.Range(0, 80);
+            int side = Random.Range(0, 80);
             float x;
             float y;
-            if (num < 20)
+            if (side < 20)
             {
                 x = -win_x - 0.1f;
                 y = Random.Range(-win_y+1.5f, win_y-1.5f);
             }
-            else if (num < 40)
+            else if (side < 40)
             {
                 x = Random.Range(-win_x + 1,win_x-1);
                 y = win_y + 0.1f;
             }
-            else if (num < 60)
+            else if (side < 60)
             {
                 x = Random.Range(-win_x + 1, win_x - 1);
                 y = -win_y - 0.1f;

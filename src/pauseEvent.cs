@@ -16,9 +16,9 @@ public class pauseEvent : MonoBehaviour {
 
     void Start () {
         win_y = GlobalVariable.win_y;
-        Vector3 temp1 = transform.position;
-        temp1.y = -win_y + 0.6f;
-        transform.position = temp1;
+        Vector3 pos = transform.position;
+        pos.y = -win_y + 0.6f;
+        transform.position = pos;
         SR = GetComponent<SpriteRenderer>();
         player = GameObject.FindGameObjectWithTag("player").GetComponent<PlayerController>();
         rbe = GameObject.FindGameObjectWithTag("MainCamera").GetComponent<RapidBlurEffect>();

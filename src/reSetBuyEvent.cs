@@ -1,6 +1,6 @@
 using UnityEngine;
 
-//恢复购买列表：清除商店商品num（皮肤ItemBG num+7）的已购买标记，如同NoAdEvent.resetbuy之于去广告
+//恢复购买列表：清除商店商品product（皮肤ItemBG product+7）的已购买标记，如同NoAdEvent.resetbuy之于去广告
 public class reSetBuyEvent : MonoBehaviour {
 
     public static reSetBuyEvent _instance;
@@ -9,8 +9,8 @@ public class reSetBuyEvent : MonoBehaviour {
         _instance = this;
     }
 
-    public void resetbuy(int num)
+    public void resetbuy(int product)
     {
-        PlayerPrefs.SetInt(strmsg.Skin + (num + 6), 0);
+        PlayerPrefs.SetInt(strmsg.Skin + (product + 6), 0);
     }
 }
