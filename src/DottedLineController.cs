@@ -84,31 +84,31 @@ public class DottedLineController : MonoBehaviour {
     void changeAngle()//变换线段自身的朝向
     {
 
-        float up = ty - transform.position.y;
-        float down = tx - transform.position.x;
+        float dy = ty - transform.position.y;
+        float dx = tx - transform.position.x;
         float angle = 0;
-        if (down != 0)
+        if (dx != 0)
         {
-            angle = Mathf.Atan(up / down);
+            angle = Mathf.Atan(dy / dx);
         }
-        // Converts radians to degrees; when down is 0 this divides by zero, and the branch below
+        // Converts radians to degrees; when dx is 0 this divides by zero, and the branch below
         // then overwrites the result.
         angle = 180 / (Mathf.PI / angle);
-        if (down > 0)
+        if (dx > 0)
         {
             angle = angle - 90 + 360;
         }
-        else if (down < 0)
+        else if (dx < 0)
         {
             angle = angle + 90;
         }
-        else if (down == 0)
+        else if (dx == 0)
         {
-            if (up > 0)
+            if (dy > 0)
             {
                 angle = 0;
             }
-            else if (up < 0)
+            else if (dy < 0)
             {
                 angle = 180;
             }

@@ -109,29 +109,29 @@ public class Drawline : MonoBehaviour
     void changeAngle()//变换线段本身的角度
     {
 
-        float up = ey - transform.position.y;
-        float down = ex - transform.position.x;
+        float dy = ey - transform.position.y;
+        float dx = ex - transform.position.x;
         float angle = 0;
-        if (down != 0)
+        if (dx != 0)
         {
-            angle = Mathf.Atan(up / down);
+            angle = Mathf.Atan(dy / dx);
         }
         angle = 180 / (Mathf.PI / angle);
-        if (down > 0)
+        if (dx > 0)
         {
             angle = angle - 90 + 360;
         }
-        else if (down < 0)
+        else if (dx < 0)
         {
             angle = angle + 90;
         }
-        else if (down == 0)
+        else if (dx == 0)
         {
-            if (up > 0)
+            if (dy > 0)
             {
                 angle = 0;
             }
-            else if (up < 0)
+            else if (dy < 0)
             {
                 angle = 180;
             }

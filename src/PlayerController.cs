@@ -548,32 +548,32 @@ public class PlayerController : MonoBehaviour {
     /// </summary>
     void changeRotate()
     {
-        float a = newclickVector.y - oldclickVector.y;
-        float b = newclickVector.x - oldclickVector.x;
+        float dy = newclickVector.y - oldclickVector.y;
+        float dx = newclickVector.x - oldclickVector.x;
 
         float angle = transform.localEulerAngles.z;
 
-        if (b != 0)
+        if (dx != 0)
         {
-            angle = Mathf.Atan(a / b);//输出的弧度
+            angle = Mathf.Atan(dy / dx);//输出的弧度
             angle = 180 / (Mathf.PI / angle);
         }
 
-        if (b > 0)
+        if (dx > 0)
         {
             angle = angle - 90 + 360;
         }
-        else if (b < 0)
+        else if (dx < 0)
         {
             angle = angle + 90;
         }
-        else if (b == 0)
+        else if (dx == 0)
         {
-            if (a > 0)
+            if (dy > 0)
             {
                 angle = 0;
             }
-            else if (a < 0)
+            else if (dy < 0)
             {
                 angle = 180;
             }

@@ -39,7 +39,6 @@ public class fullScreenController : MonoBehaviour
     {
         for (int i = 1; i <= fullScreen.Length; i++)
         {
-            fullAnimator = fullScreen[i - 1].GetComponent<Animator>();
             fullScreen[i - 1].transform.parent.position = new Vector3(0f, 30f, 0);
         }
     }
@@ -49,7 +48,6 @@ public class fullScreenController : MonoBehaviour
         CancelInvoke("startFullScreenAction");
         for (int i = 1; i <= fullScreen.Length; i++)
         {
-            fullAnimator = fullScreen[i - 1].GetComponent<Animator>();
             fullScreen[i - 1].transform.parent.position = new Vector3(0f, 30f, 0);
         }
     }
