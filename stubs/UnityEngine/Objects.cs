@@ -27,7 +27,7 @@ namespace UnityEngine
         // Clones a GameObject with its children and components; the clone is named NAME(Clone).
         public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation) where T : Object
         {
-            GameObject go = Engine.Clone(original as GameObject, null);
+            GameObject go = Engine.Clone((GameObject)(Object)original, null);
             go.name = original.name + "(Clone)";
             go.transform.position = position;
             if (Engine.loaded) Engine.Wake(go);
